@@ -9,9 +9,20 @@ public partial class Lab1
 public static PABCSystem.Text InputFile;
 public static PABCSystem.Text fout;
 public static bool initialized;
+public static mycharset_bools.TCharSet a;
+public static mycharset_bools.TCharSet b;
+public static mycharset_bools.TCharSet c;
+public static mycharset_bools.TCharSet res;
 
 public Lab1()
 {
+}
+public static void Main()
+{
+Lab1.EnsureInitialized();
+Lab1.AllocateResources();
+Lab1.Run();
+mycharset_bools_implementation______.mycharset_bools_implementation______.FinalizeCharSet();
 }
 public static void Run()
 {

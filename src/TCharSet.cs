@@ -8,6 +8,8 @@ namespace mycharset_bools
 public sealed partial class TCharSet : System.Collections.Generic.IEnumerable<bool>
 , System.Collections.IEnumerable
 {
+public bool[] NullBasedArray;
+
 public TCharSet()
 {
 NullBasedArray = new bool[256];
