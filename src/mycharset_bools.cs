@@ -28,24 +28,22 @@ x.NullBasedArray[PABCSystem.PABCSystem.Ord(ch) - 0] = true;
 
 public static TCharSet Union(TCharSet x1, TCharSet x2)
 {
-bool r = false;
 TCharSet result_Res = default(TCharSet);
 if (result_Res == null) result_Res = new TCharSet();
 for (int i = 0; i <= 255; i++)
 {
-result_Res.NullBasedArray[i - 0] = x1.NullBasedArray[i - 0] || (r | x2.NullBasedArray[i - 0]);
+result_Res.NullBasedArray[i - 0] = x1.NullBasedArray[i - 0] || x2.NullBasedArray[i - 0];
 };
 return result_Res;
 }
 
 public static TCharSet Intersection(TCharSet x1, TCharSet x2)
 {
-bool r = true;
 TCharSet result_Res = default(TCharSet);
 if (result_Res == null) result_Res = new TCharSet();
 for (int i = 0; i <= 255; i++)
 {
-result_Res.NullBasedArray[i - 0] = x1.NullBasedArray[i - 0] && (r & x2.NullBasedArray[i - 0]);
+result_Res.NullBasedArray[i - 0] = x1.NullBasedArray[i - 0] && x2.NullBasedArray[i - 0];
 };
 return result_Res;
 }
@@ -63,10 +61,9 @@ return result_Res;
 
 public static bool Equal(TCharSet x1, TCharSet x2)
 {
-bool b = true;
 bool result_Res = true;
 int i = 0;
-while (true == (i <= 255 && (b && result_Res)))
+while (true == (i <= 255 && result_Res))
 {
 if (!object.Equals(x1.NullBasedArray[i - 0],x2.NullBasedArray[i - 0]))
 {
