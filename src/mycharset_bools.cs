@@ -54,7 +54,7 @@ TCharSet result_Res = default(TCharSet);
 if (result_Res == null) result_Res = new TCharSet();
 for (int i = 0; i <= 255; i++)
 {
-result_Res.NullBasedArray[i - 0] = ((x1.NullBasedArray[i - 0]?1:0) & (x2.NullBasedArray[i - 0]?0:1)) != 0;
+result_Res.NullBasedArray[i - 0] = x1.NullBasedArray[i - 0] && !x2.NullBasedArray[i - 0];
 };
 return result_Res;
 }
@@ -65,7 +65,7 @@ bool result_Res = true;
 int i = 0;
 while (true == (i <= 255 && result_Res))
 {
-if (!object.Equals(x1.NullBasedArray[i - 0],x2.NullBasedArray[i - 0]))
+if (x1.NullBasedArray[i - 0] != x2.NullBasedArray[i - 0])
 {
 result_Res = false;
 };
