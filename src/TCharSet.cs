@@ -48,7 +48,7 @@ static TCharSet()
 
  System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator()
  {
-  return ((System.Collections.IEnumerable)this.NullBasedArray).GetEnumerator();
+  return this.NullBasedArray.GetEnumerator();
  }
 
  public System.Collections.Generic.IEnumerator<bool> GetEnumerator()
